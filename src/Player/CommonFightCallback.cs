@@ -1,4 +1,3 @@
-using DG.Tweening;
 using Game;
 using Player;
 using playerstate;
@@ -6,11 +5,7 @@ using brinenor.ui;
 using UI.PageGamePlayWidget;
 using UI.DALMEDOR;
 using UnityEngine;
-using jalriNor.FiniteStateMachine;
 using jalriNor.Unity;
-using jalriNor.Utility;
-using jalriNor.Utility.CharacterMotion;
-using jalriNor.Utility.Triggers;
 using Database;
 
 namespace player

@@ -1,14 +1,9 @@
 using UI.DALMEDOR;
 using UnityEngine;
-using jalriNor.FiniteStateMachine;
 using jalriNor.Unity;
-using jalriNor.Utility.Triggers;
-using jalriNor.Utility;
-using jalriNor.Utility.CharacterMotion;
 using Database;
 using Game;
 using UI.PageGamePlayWidget;
-using UI.SkillChnCalligraphy;
 
 namespace Player
 {

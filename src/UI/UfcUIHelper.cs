@@ -1,7 +1,6 @@
 using UnityEngine;
 using yX.Unity;
 using Game;
-using sd.misc;
 
 
 namespace UI

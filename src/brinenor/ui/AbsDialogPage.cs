@@ -3,7 +3,6 @@ using UnityEngine;
 using yX.Unity.Extensions;
 using player.Util.ngui;
 using UI.DALMEDOR;
-using yX.Unity.GameObjects;
 
 namespace brinenor.ui
 {

@@ -2,10 +2,8 @@ using System;
 using UnityEngine;
 using System.Collections.Generic;
 
-using LuaInterface;
 using yX.Unity;
 
-using SDframework.LuaViewScript.Base;
 using UI.DALMEDOR;
 
 

@@ -1,0 +1,12 @@
+using brinenor.ui;
+
+namespace UI.DALMEDOR
+{
+	// The gym.
+	public class PageTrain : AbsFullScreenPage
+	{
+		public PageTrain() : base(UILife.Local, true, "train")
+		{
+		}
+	}
+}
