@@ -26,6 +26,8 @@ public class MenuTests : Scene
 		var game = UI.Show<PageGamePlay>();
 		Assert.Same(train, game.LastPage);
 		Assert.False(Shown(rate) || Shown(train) || Shown(UI.GetPage<PageTopBar>()));
+		UI.Last();
+		Assert.True(Shown(UI.GetPage<PageTopBar>()));
 	}
 
 	[Fact]
@@ -83,8 +85,10 @@ public class MenuTests : Scene
 	[Fact]
 	public void LevelWarningOpensTheGymOrStartsTheQuickMatch()
 	{
+		var train = UI.Show<PageTrain>();
 		Tap(UI.Show<DialogLevelWarn>(), "go_gym");
-		Assert.IsType<PageTrain>(UI.CurrentPage);
+		Assert.Same(train, UI.CurrentPage);
+		Assert.Null(train.LastPage);
 		PageQuickPlay.SetQuickPlayRandomEnemy();
 		Tap(UI.Show<DialogLevelWarn>(), "btn_fight");
 		Assert.False(GlobalData.Instance.isTutorial);

@@ -98,9 +98,10 @@ namespace brinenor.ui
 			}
 
 			// Anchor pages are shown without entering the back chain or changing CurrentPage.
+			// A page unwound back to keeps its own LastPage.
 			if(page.pageType != PageType.Anchor)
 			{
-				page.LastPage = CurrentPage;
+				if(page != CurrentPage) page.LastPage = CurrentPage;
 				CurrentPage = page;
 			}
 
@@ -168,11 +169,15 @@ namespace brinenor.ui
             if (CurrentPage != null && CurrentPage.LastPage != null)
             {
                 CurrentPage.Close();
-                // The top bar is hidden only when leaving a page that had it for one that does
-                // not.
+                // The top bar is hidden when leaving a page that had it for one that does not,
+                // and shown again when the page gone back to has it.
                 if(CurrentPage.hasTopbar && CurrentPage.LastPage.hasTopbar == false)
                 {
                     Close<PageTopBar>();
+                }
+                else if(CurrentPage.LastPage.hasTopbar)
+                {
+                    ForceShow<PageTopBar>();
                 }
                 CurrentPage = CurrentPage.LastPage;
                 if(CurrentPage != null)
