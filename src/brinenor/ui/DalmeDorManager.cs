@@ -64,10 +64,10 @@ namespace brinenor.ui
         /// </summary>
         public T ForceShow<T>(bool forceShow = false, params object[] parms) where T : AbsPage, new()
 		{
-			AbsPage page = GetPage<T>();
+			T page = GetPage<T>();
             if (page == CurrentPage && !forceShow)
             {
-                return page as T;
+                return page;
             }
 
 			switch (page.pageType)
@@ -115,7 +115,7 @@ namespace brinenor.ui
 			}
 
 			page.Show(parms);
-			return page as T;
+			return page;
 		}
 
         public T GetPage<T>() where T: AbsPage ,new()
